@@ -12,7 +12,7 @@ public class Example
     public Example()
     {
         Host.Clear();
-        (drop.dp, GameplayScript_Handler.gsh, LevelModel_Handler.lvl) = (null, null, null);
+        (GameplayScript_Handler.gsh, LevelModel_Handler.lvl) = (null, null);
         car = new GameObject { tag = "Player" };
         car.AddComponent<Collider>();
         car.AddComponent<Rigidbody>();
