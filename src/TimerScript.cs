@@ -18,7 +18,7 @@ public class TimerScript : MonoBehaviour
         if(stopTimer == false)
         {
             time -= Time.deltaTime;
-            yield return new WaitForSeconds(0.01f);
+            yield return null;
             // For example, 125.7 seconds shows "02:05".
             string minutes = Mathf.Floor(time / 60).ToString("00");
             string seconds = Mathf.Floor(time % 60).ToString("00");

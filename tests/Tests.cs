@@ -30,7 +30,8 @@ public class Tests : Example
     public void Countdown()
     {
         Frames(3931);
-        Assert.Equal("18:54", timer.timerText.text);
+        for (int i = 0; i < 6000; i++) Host.Frame(.005f);
+        Assert.Equal("18:24", timer.timerText.text);
     }
 
     [Fact]
