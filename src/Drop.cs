@@ -38,7 +38,7 @@ public class drop : MonoBehaviour
             // filling.
             if (GameplayScript_Handler.gsh.parkingImage.fillAmount == 1)
             {
-                transform.gameObject.transform.GetChild(0).gameObject.SetActive(false);
+                transform.GetChild(0).gameObject.SetActive(false);
                 parkingFillOnce = true;
                 GameplayScript_Handler.gsh.fadeOut.SetActive(true);
                 dropPassenger.SetActive(true);
