@@ -35,11 +35,11 @@ public class Example
 
     static GameObject Hidden() { var o = new GameObject(); o.SetActive(false); return o; }
 
-    public void Frames(int count)
+    public void Frames(int count, float deltaTime = 1 / 60f)
     {
         for (int i = 0; i < count; i++)
         {
-            Host.Frame(1 / 60f);
+            Host.Frame(deltaTime);
             parkedAt?.SendMessage("OnTriggerStay", car.GetComponent<Collider>());
         }
     }

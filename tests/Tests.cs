@@ -30,7 +30,7 @@ public class Tests : Example
     public void Countdown()
     {
         Frames(3931);
-        for (int i = 0; i < 6000; i++) Host.Frame(.005f);
+        Frames(6000, .005f);
         Assert.Equal("18:24", timer.timerText.text);
     }
 
